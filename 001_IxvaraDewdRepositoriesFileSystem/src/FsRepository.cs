@@ -42,9 +42,9 @@ namespace Ixvara.Dewd.Repositories.FileSystem
 		{
 			get
 			{
-				// A leading "/" marks a site-relative path and needs a live request for MapPath;
+				// A leading "/" marks a site-relative path while a request is live for MapPath;
 				// anything else, such as a child's full path, is used as-is.
-				return Path.StartsWith("/") ? HttpContext.Current.Server.MapPath(Path) : Path;
+				return Path.StartsWith("/") && HttpContext.Current != null ? HttpContext.Current.Server.MapPath(Path) : Path;
 			}
 		}
 
