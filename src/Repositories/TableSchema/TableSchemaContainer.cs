@@ -12,11 +12,11 @@ namespace Ixvara.Dewd.Repositories.TableSchema {
                 var retList = new List<Func<IContainer>>();
                 // Each read of this property opens a connection and queries the schema again, so
                 // the list always reflects the current collections.
-                using (var ca = DataAccess)
+                using (var dataAccess = DataAccess)
                 {
                     // GetSchema() with no argument returns the MetaDataCollections table, whose
                     // first column is the collection name.
-                    retList.AddRange(ca.Connection.GetSchema()
+                    retList.AddRange(dataAccess.Connection.GetSchema()
                         .Rows
                         .OfType<DataRow>()
                         .Select(dr => dr.Field<string>(0))
@@ -25,8 +25,7 @@ namespace Ixvara.Dewd.Repositories.TableSchema {
                                 // Each builder captures its own name and creates the repository
                                 // only when invoked, with that name as both its label and the
                                 // collection it queries.
-                                var tsr = new TableSchemaRepository() { Name = cn, CollectionName = cn };
-                                return tsr;
+                                return new TableSchemaRepository() { Name = cn, CollectionName = cn };
                             }
                             )));
                 }

@@ -11,8 +11,8 @@ namespace Ixvara.Dewd.Repositories.TableSchema {
         protected override DataTable GetDataTable() {
             // DataAccess is disposed once the schema table is read. The returned DataTable holds
             // its own rows and needs no open connection.
-            using (var c = TableRepository.DataAccess) {
-                return c.Connection.GetSchema(TableRepository.CollectionName);
+            using (var dataAccess = TableRepository.DataAccess) {
+                return dataAccess.Connection.GetSchema(TableRepository.CollectionName);
             }
         }
     }
